@@ -1,0 +1,8 @@
+CREATE TABLE [VVV] (
+    [V1] NVARCHAR(50),
+    [V2] NVARCHAR(50),
+    [V3] NVARCHAR(50),
+    [V4] NVARCHAR(50),
+    [V5] NVARCHAR(50),
+    [V6] NVARCHAR(50)
+);
