@@ -104,7 +104,7 @@ class Handler(socketserver.BaseRequestHandler):
         chunks = [payload[i:i + size - 8] for i in range(0, len(payload), size - 8)] or [b""]
         for i, chunk in enumerate(chunks):
             last = i == len(chunks) - 1
-            self.request.sendall(struct.pack(">BBHHBB", 0x04, last, len(chunk) + 8, 0, i + 1, 0) + chunk)
+            self.request.sendall(struct.pack(">BBHHBB", 0x04, last, len(chunk) + 8, 0, (i + 1) % 256, 0) + chunk)
 
     def prelogin(self):
         # VERSION and ENCRYPTION = 0x02 (not supported), so the login comes in clear
