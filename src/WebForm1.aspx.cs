@@ -26,6 +26,12 @@ namespace DalleTro
             con1.Open();
         }
 
+        // Gives con1 back to the pool once the page has rendered.
+        protected void Page_Unload(object sender, EventArgs e)
+        {
+            con1.Close();
+        }
+
         protected void Button1_Click(object sender, EventArgs e)
         {
             // The insert names no columns, so VVV's column order must match these six values.

@@ -12,6 +12,7 @@ import pytest
 ROOT = os.path.dirname(os.path.dirname(os.path.abspath(__file__)))
 URL = "http://127.0.0.1:8080/WebForm1.aspx"
 BOX = "ctl00$ContentPlaceHolder1$TextBox{}"
+STAND_IN = "0100007F:C8E9"  # 127.0.0.1:51433 as /proc/net/tcp writes it
 
 
 @pytest.fixture(scope="module")
@@ -41,6 +42,14 @@ def test_page_lists_stored_rows(data_file):
         assert f'name="{BOX.format(i)}"' in page
     assert 'value="Insert"' in page
     assert "<td>r1</td><td>r2</td><td>r3</td><td>r4</td><td>r5</td><td>r6</td>" in page
+
+
+def test_page_views_give_their_connections_back(data_file):
+    for _ in range(20):
+        urllib.request.urlopen(URL).read()
+    with open("/proc/net/tcp") as tcp:
+        rows = [line.split() for line in tcp]
+    assert sum(row[2] == STAND_IN and row[3] == "01" for row in rows) <= 2
 
 
 def test_insert_stores_row_shows_it_and_empties_boxes(data_file):
