@@ -35,14 +35,14 @@ namespace DalleTro
         protected void Button1_Click(object sender, EventArgs e)
         {
             // The insert names no columns, so VVV's column order must match these six values.
-            SqlCommand insert0 = new SqlCommand("insert into VVV values (@v1, @v2, @v3, @v4, @v5, @v6)", con1);
-            insert0.Parameters.AddWithValue("@v1", TextBox1.Text);
-            insert0.Parameters.AddWithValue("@v2", TextBox2.Text);
-            insert0.Parameters.AddWithValue("@v3", TextBox3.Text);
-            insert0.Parameters.AddWithValue("@v4", TextBox4.Text);
-            insert0.Parameters.AddWithValue("@v5", TextBox5.Text);
-            insert0.Parameters.AddWithValue("@v6", TextBox6.Text);
-            insert0.ExecuteNonQuery();
+            SqlCommand insert = new SqlCommand("insert into VVV values (@v1, @v2, @v3, @v4, @v5, @v6)", con1);
+            insert.Parameters.AddWithValue("@v1", TextBox1.Text);
+            insert.Parameters.AddWithValue("@v2", TextBox2.Text);
+            insert.Parameters.AddWithValue("@v3", TextBox3.Text);
+            insert.Parameters.AddWithValue("@v4", TextBox4.Text);
+            insert.Parameters.AddWithValue("@v5", TextBox5.Text);
+            insert.Parameters.AddWithValue("@v6", TextBox6.Text);
+            insert.ExecuteNonQuery();
 
             // Rebound after the insert so the grid includes the new row.
             GridView1.DataBind();
